@@ -309,9 +309,7 @@ namespace RenteRel
         {
             if (x < 0)
             {
-                // This single-string constructor takes the text as the parameter name, not the
-                // message.
-                throw new ArgumentOutOfRangeException("Nelze vypočítat druhou odmocninu záporného čísla.");
+                throw new ArgumentOutOfRangeException(nameof(x), "Nelze vypočítat druhou odmocninu záporného čísla.");
             }
 
             return Math.Sqrt(x);
@@ -321,7 +319,7 @@ namespace RenteRel
         {
             if (x < 0)
             {
-                throw new ArgumentOutOfRangeException("Nelze vypočítat odmocninu záporného čísla.");
+                throw new ArgumentOutOfRangeException(nameof(x), "Nelze vypočítat odmocninu záporného čísla.");
             }
 
             // The y-th root is computed as x^(1/y). For example, Root(27, 3) = Pow(27, 0.333...),
@@ -858,10 +856,11 @@ namespace RenteRel
                 throw new ArgumentException("minValue must be less than or equal to maxValue.");
             }
 
-            // Random.Next treats maxValue as exclusive, so the result lies in [minValue, maxValue
-            // - 1]. When minValue == maxValue it returns minValue. For example, RNG(1, 6) yields 1
-            // to 5.
-            return random.Next(minValue, maxValue);
+            // Same inclusive scheme as the Int64 overload, so the result lies in [minValue,
+            // maxValue]. When minValue == maxValue it returns minValue. For example, RNG(1, 6)
+            // yields 1 to 6.
+            double range = (double)maxValue - minValue + 1;
+            return (Int32)Math.Floor(minValue + random.NextDouble() * range);
         }
 
         public UInt32 RNG(UInt32 minValue, UInt32 maxValue)
@@ -886,11 +885,11 @@ namespace RenteRel
                 throw new ArgumentException("minValue must be less than or equal to maxValue.");
             }
 
-            // Same inclusive scheme as the UInt32 overload. The arithmetic is in double, which
-            // holds integers exactly only up to 2^53. Across wider spans, not every Int64 value
-            // can be produced.
+            // Same inclusive scheme as the UInt32 overload, but floored, because a cast truncates
+            // negative values toward zero. The arithmetic is in double, which holds integers
+            // exactly only up to 2^53. Across wider spans, not every Int64 value can be produced.
             double range = (double)maxValue - minValue + 1;
-            return (Int64)(minValue + random.NextDouble() * range);
+            return (Int64)Math.Floor(minValue + random.NextDouble() * range);
         }
 
         public UInt64 RNG(UInt64 minValue, UInt64 maxValue)
