@@ -583,7 +583,7 @@ namespace RenteRel
         {
             try
             {
-                Int32 sum = 0; ;
+                Int32 sum = 0;
 
                 foreach (var number in numbers)
                 {
