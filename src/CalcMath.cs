@@ -380,7 +380,7 @@ namespace RenteRel
                 {
                     UInt32 result = 1;
 
-                    for (UInt32 i = 2; i <= x; i = checked(i + (UInt32)1))
+                    for (UInt32 i = 2; i <= x; i = checked(i + 1))
                     {
                         result = checked(result * i);
                     }
@@ -447,7 +447,7 @@ namespace RenteRel
                 {
                     UInt64 result = 1;
 
-                    for (UInt64 i = 2; i <= x; i = checked(i + (UInt64)1))
+                    for (UInt64 i = 2; i <= x; i = checked(i + 1))
                     {
                         result = checked(result * i);
                     }
